@@ -23,10 +23,10 @@ public class StartGame : MonoBehaviour {
 	{
 	
 		yield return new WaitForSeconds(.5f);	
-		sweet.GetComponent<GUIText>().enabled = false;
-		chairgui.GetComponent<GUITexture>().enabled=true;
+		sweet.enabled = false;
+		chairgui.enabled=true;
 		player.gameObject.SetActive(true);
-		crown.GetComponent<GUITexture>().enabled=false;
+		crown.enabled=false;
 		Application.LoadLevel(Application.loadedLevel);
 	}
 	void OnApplicationQuit()

@@ -13,7 +13,7 @@ public class TapToPlay : MonoBehaviour {
 	
 		if(Input.GetButtonDown("Fire1")&& touch)
 		{
-			tapToPlay.GetComponent<GUIText>().enabled=false;	
+			tapToPlay.enabled=false;	
 			Time.timeScale=1f;
 				// Only the first press acts; later taps leave the time scale alone.
 				touch=false;

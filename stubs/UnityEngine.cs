@@ -12,21 +12,15 @@ namespace UnityEngine {
 		public Vector3 position;
 	}
 	public class GameObject : Object {
-		public List<Component> components = new();
 		public Transform transform = new();
 		public bool activeSelf = true;
 		public GameObject gameObject => this;
 		public void SetActive(bool value) => activeSelf = value;
-		public T AddComponent<T>() where T : Component, new() {
-			var component = new T { gameObject = this };
-			components.Add(component);
-			return component;
-		}
+		public T AddComponent<T>() where T : Component, new() => new T { gameObject = this };
 	}
 	public class Component : Object {
 		public GameObject gameObject;
 		public Transform transform => gameObject.transform;
-		public T GetComponent<T>() => gameObject.components.OfType<T>().FirstOrDefault();
 	}
 	public class Behaviour : Component {
 		public bool enabled = true;
