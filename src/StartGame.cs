@@ -25,7 +25,7 @@ public class StartGame : MonoBehaviour {
 		yield return new WaitForSeconds(.5f);	
 		sweet.enabled = false;
 		chairgui.enabled=true;
-		player.gameObject.SetActive(true);
+		player.SetActive(true);
 		crown.enabled=false;
 		Application.LoadLevel(Application.loadedLevel);
 	}

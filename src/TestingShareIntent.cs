@@ -13,8 +13,8 @@ public class TestingShareIntent : MonoBehaviour
 	}	
 	void OnMouseDown()
 	{
-		shareapp_hover.gameObject.SetActive (true);
-		shareapp_normal.gameObject.SetActive (false);
+		shareapp_hover.SetActive (true);
+		shareapp_normal.SetActive (false);
 		AudioSource.PlayClipAtPoint (touchsound, transform.position);
 		// Invoke uses game time, so the hover image and touch sound show for one second before the
 		// share sheet opens.
@@ -22,8 +22,8 @@ public class TestingShareIntent : MonoBehaviour
 	}
 	void Wait()
 	{
-		shareapp_hover.gameObject.SetActive (false);
-		shareapp_normal.gameObject.SetActive (true);
+		shareapp_hover.SetActive (false);
+		shareapp_normal.SetActive (true);
 		AndroidJavaClass intentClass = new AndroidJavaClass("android.content.Intent");
 		AndroidJavaObject intentObject = new AndroidJavaObject("android.content.Intent");
 		// Intent setters return the Intent itself, so each call is typed as AndroidJavaObject.

@@ -14,7 +14,6 @@ namespace UnityEngine {
 	public class GameObject : Object {
 		public Transform transform = new();
 		public bool activeSelf = true;
-		public GameObject gameObject => this;
 		public void SetActive(bool value) => activeSelf = value;
 		public T AddComponent<T>() where T : Component, new() => new T { gameObject = this };
 	}
